@@ -8,7 +8,6 @@ namespace Erp.Adapters
     using Ice;
     using Ice.Data;
     using Ice.Lib;
-    using Epicor.Data;
     using Ice.Lib.BusObj;
     using Ice.Lib.ExtendedProps;
     using Ice.Lib.Communications;
