@@ -18,7 +18,7 @@ namespace Ice.Lib.Framework
 {
     /// <summary>
     /// On load it calls TransactionLoad once, binds each Epi control to the transaction's views
-    /// ("View.Column", a grid to the whole view), hangs the registered context handlers on the
+    /// ("View.Column", an emptied control giving the column's default; a grid to the whole view), hangs the registered context handlers on the
     /// bound control's menu, then calls SetDisplay and OnFormLoaded. Tool clicks come to the
     /// OnClick methods; an exception from any of them is shown in an ExceptionBox.
     /// </summary>
@@ -164,7 +164,8 @@ namespace Ice.Lib.Framework
         {
             var parts = binding.Split('.');
             var view = View(parts[0]);
-            control.DataBindings.Add(property, view.dataView, parts[1], true, DataSourceUpdateMode.OnPropertyChanged);
+            var dataBinding = control.DataBindings.Add(property, view.dataView, parts[1], true, DataSourceUpdateMode.OnPropertyChanged);
+            dataBinding.DataSourceNullValue = view.dataView.Table.Columns[parts[1]].DefaultValue;
             foreach (var handler in trans.ContextHandlers.Where(h => h.Binding == binding))
             {
                 var menu = control.ContextMenuStrip ?? (control.ContextMenuStrip = new ContextMenuStrip());
