@@ -113,6 +113,26 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridLayout DisplayLayout { get; } = new UltraGridLayout();
 
+        /// <summary>A cell's edit (a click on a check box, each keystroke) reaches the bound row as it is made.</summary>
+        protected override void OnCellMouseUp(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseUp(e);
+            CommitCell(this, e);
+        }
+
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            e.Control.TextChanged -= CommitCell;
+            e.Control.TextChanged += CommitCell;
+        }
+
+        private void CommitCell(object sender, EventArgs e)
+        {
+            if (IsCurrentCellInEditMode)
+                CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             base.OnColumnAdded(e);
