@@ -23,7 +23,7 @@ namespace ApplyRecurJrnls.Tests
                 s.Find<EpiUltraCombo>("cboSchedule").SelectedValue = 1L;
                 Assert.Equal("BusinessObjectException: A journal code is required.", Screen.Ok(() => s.Click("GenerateTool")));
 
-                Assert.Empty(s.Stored.Elements().Where(e => new[] { "Posted", "AgentTask", "ProcessTask" }.Contains(e.Name.LocalName)));
+                Assert.DoesNotContain(s.Stored.Elements(), e => new[] { "Posted", "AgentTask", "ProcessTask" }.Contains(e.Name.LocalName));
                 Assert.NotEqual("SubmitProcess", s.Status);
             }
         }
