@@ -148,8 +148,8 @@ namespace Erp.Proxy.Proc
 
         public void SaveDefaults(ApplyRecurJrnlsDataSet ds)
         {
-            RemoveDefaults("");
             var data = ServerData.Load(session);
+            UserDefaults(data).Remove();
             data.Root.Add(Write("UserDefaults", ds.ApplyRecurJrnlParams.Rows[0], new XAttribute("UserID", session.UserID)));
             ServerData.Save(session, data);
         }

@@ -25,13 +25,10 @@ namespace Ice.Lib.Framework
     {
         private readonly EpiTransaction trans;
         private readonly HashSet<EpiDataView> boundViews = new HashSet<EpiDataView>();
-        private bool transactionLoaded;
 
         public EpiBaseForm() { }
 
         public EpiBaseForm(IEpiTransaction trans) { this.trans = (EpiTransaction)trans; }
-
-        public EpiTransaction Trans => trans;
 
         public string EpiGuid { get; set; }
 
@@ -39,9 +36,8 @@ namespace Ice.Lib.Framework
 
         protected override void OnLoad(EventArgs e)
         {
-            if (trans != null && !transactionLoaded)
+            if (trans != null)
             {
-                transactionLoaded = true;
                 Run(() =>
                 {
                     trans.TransactionLoad();

@@ -181,10 +181,7 @@ namespace Ice.Lib.Framework
 
     public enum TransactionEvent { None, Exit }
 
-    public interface IEpiTransaction
-    {
-        void TransactionLoad();
-    }
+    public interface IEpiTransaction { }
 
     /// <summary>
     /// The screen's transaction: it takes the launch's Session, holds the named views that the

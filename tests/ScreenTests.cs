@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Erp.UI.Controls.Combos;
 using Ice.Lib.Framework;
@@ -146,7 +147,8 @@ namespace ApplyRecurJrnls.Tests
             Application.DoEvents();
 
             Assert.True(s.Form.IsDisposed);
-            Assert.Equal(TransactionEvent.Exit, s.Form.Trans.CurrentEvent);
+            var trans = (EpiTransaction)s.Form.GetType().GetField("trans", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s.Form);
+            Assert.Equal(TransactionEvent.Exit, trans.CurrentEvent);
             param.BeginEdit();
             param["JournalCode"] = "GJ";
             Assert.True(param.HasVersion(DataRowVersion.Proposed));
