@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -131,6 +132,18 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (IsCurrentCellInEditMode)
                 CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        /// <summary>A reload of the rows under an open edit ends it unwritten, so the grid shows the new values.</summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (DataSource is DataView view)
+                view.Table.RowChanged += (s, a) =>
+                {
+                    if (IsCurrentCellInEditMode && !Equals(CurrentCell.FormattedValue, CurrentCell.EditedFormattedValue))
+                        CancelEdit();
+                };
         }
 
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Erp.Proc;
 using Erp.UI.Proc.ApplyRecurJrnls;
@@ -46,6 +47,23 @@ namespace ApplyRecurJrnls.Tests
         public IEnumerable<ToolStripItem> Tools(string key) => Strips(Form).SelectMany(s => Items(s.Items)).Where(i => i.Name == key);
 
         public void Click(string toolKey) => Tools(toolKey).First().PerformClick();
+
+        /// <summary>Clicks a cell of the books grid with the mouse.</summary>
+        public void ClickCell(int row, string column)
+        {
+            var cell = Grid.GetCellDisplayRectangle(Grid.Columns[column].Index, row, false);
+            var args = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (var name in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid, new object[] { args });
+        }
+
+        /// <summary>Clicks a cell of the books grid and types text into it, leaving it in edit mode.</summary>
+        public void TypeInCell(int row, string column, string text)
+        {
+            ClickCell(row, column);
+            Grid.BeginEdit(true);
+            Grid.EditingControl.Text = text;
+        }
 
         /// <summary>Does what opens a modal dialog, lets reply answer it, and returns the dialog's title and text.</summary>
         public static string Dialog(Action open, Action<Form> reply)

@@ -42,10 +42,8 @@ namespace ApplyRecurJrnls.Tests
                 s.Find<JrnlCodeCombo>("cmbJrnlCode").SelectedValue = "GJ";
                 s.Find<EpiUltraCombo>("cboSchedule").SelectedValue = 2L;
                 s.Find<EpiCheckBox>("chkRecurring").Checked = true;
-                s.Grid.Rows[1].Cells["SelectedForProcess"].Value = true;
-                s.Grid.CurrentCell = s.Grid.Rows[1].Cells["JrnlGroupPrefix"];
-                s.Grid.BeginEdit(true);
-                s.Grid.EditingControl.Text = "RC";
+                s.ClickCell(1, "SelectedForProcess");
+                s.TypeInCell(1, "JrnlGroupPrefix", "RC");
 
                 Assert.Equal(new object[] { new DateTime(2027, 1, 31), "LastDayOfMonth", "GJ", 2L, true },
                     new[] { "SchedDateCutoff", "SchedDateCutoffToken", "JournalCode", "AgentSchedNum", "RecurringTask" }.Select(c => s.Param[c]));

@@ -98,6 +98,24 @@ namespace ApplyRecurJrnls.Tests
         }
 
         [Fact]
+        public void GetDefaultsAndClearDropAnEditLeftOpenInTheGrid()
+        {
+            using (var s = new Screen())
+            {
+                var book = s.Data.ApplyRecurJrnlBooks.Rows[0];
+                s.TypeInCell(0, "JrnlGroupPrefix", "ZZ");
+                s.ClickCell(0, "SelectedForProcess");
+                s.Click("DefGetTool");
+                Assert.Equal(new object[] { false, "" }, new[] { book["SelectedForProcess"], book["JrnlGroupPrefix"] });
+                s.TypeInCell(0, "JrnlGroupPrefix", "ZZ");
+                s.Click("ClearTool");
+                Assert.Equal("", book["JrnlGroupPrefix"]);
+                s.ClickCell(0, "SelectedForProcess");
+                Assert.Equal(true, book["SelectedForProcess"]);
+            }
+        }
+
+        [Fact]
         public void RemoveDefaultsLeavesFreshParametersAndApplicationDefaults()
         {
             using (var s = new Screen())
