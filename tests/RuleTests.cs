@@ -38,7 +38,7 @@ namespace ApplyRecurJrnls.Tests
         }
 
         [Fact]
-        public void AgentParametersReplaceTheDataOnlyWhenAParameterRowExists()
+        public void AgentParametersReplaceTheDataWithOrWithoutALocalParameterRow()
         {
             using (var s = new Screen())
             {
@@ -49,11 +49,13 @@ namespace ApplyRecurJrnls.Tests
 
                 var adapter = new ApplyRecurJrnlsAdapter(new Launch { Session = new Session("tester", Example.Program.Company, s.DataFolder) });
                 adapter.BOConnect();
-                adapter.GetParamsFromAgent("SystemTaskAgent", 1, 1);
-                Assert.Equal(0, adapter.ProcData.ApplyRecurJrnlParams.Count);
-                adapter.GetNewParameters();
-                adapter.GetParamsFromAgent("SystemTaskAgent", 1, 1);
-                Assert.Equal(new object[] { 1L, 1, "MAIN" }, new[] { "AgentSchedNum", "AgentTaskNum", "BookList" }.Select(c => adapter.ProcData.ApplyRecurJrnlParams.Rows[0][c]));
+                foreach (var fresh in new[] { true, false })
+                {
+                    if (!fresh)
+                        adapter.GetNewParameters();
+                    adapter.GetParamsFromAgent("SystemTaskAgent", 1, 1);
+                    Assert.Equal(new object[] { 1L, 1, "MAIN" }, new[] { "AgentSchedNum", "AgentTaskNum", "BookList" }.Select(c => adapter.ProcData.ApplyRecurJrnlParams.Rows[0][c]));
+                }
             }
         }
     }

@@ -169,9 +169,9 @@ namespace Erp.Adapters
             try
             {
                 dataSet = procBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
-                // The agent's parameters replace the local data only when a parameter row already
-                // exists. With no row, the data that was read is thrown away.
-                if (procData.ApplyRecurJrnlParams.Count > 0)
+                // The agent's parameters replace the local data when the agent returned a
+                // parameter row, whether or not a local row exists yet.
+                if (dataSet.ApplyRecurJrnlParams.Count > 0)
                 {
                     procData.Clear();
                     procData.Merge(dataSet, false, MissingSchemaAction.Ignore);

@@ -697,7 +697,10 @@ namespace Erp.UI.Proc.ApplyRecurJrnls
 			{
 				this.trans.Delete();
 			}
-			catch{}
+			catch (Exception ex)
+			{
+				ExceptionBox.Show(ex);
+			}
 		}
 
 		// This function is called to apply filter to the search
@@ -723,7 +726,11 @@ namespace Erp.UI.Proc.ApplyRecurJrnls
 				// DefGetTool.
 				trans.adapterGetApplicationDefaults();
 				trans.GetBooks();
-			}catch{}
+			}
+			catch (Exception ex)
+			{
+				ExceptionBox.Show(ex);
+			}
 		}
 		private void SetupCombos()
 		{
