@@ -49,13 +49,14 @@ namespace ApplyRecurJrnls.Tests
 
                 var adapter = new ApplyRecurJrnlsAdapter(new Launch { Session = new Session("tester", Example.Program.Company, s.DataFolder) });
                 adapter.BOConnect();
-                foreach (var fresh in new[] { true, false })
+                Action loadAndCheck = () =>
                 {
-                    if (!fresh)
-                        adapter.GetNewParameters();
                     adapter.GetParamsFromAgent("SystemTaskAgent", 1, 1);
                     Assert.Equal(new object[] { 1L, 1, "MAIN" }, new[] { "AgentSchedNum", "AgentTaskNum", "BookList" }.Select(c => adapter.ProcData.ApplyRecurJrnlParams.Rows[0][c]));
-                }
+                };
+                loadAndCheck();
+                adapter.GetNewParameters();
+                loadAndCheck();
             }
         }
     }
