@@ -312,9 +312,9 @@ namespace Ice.Lib.Framework
 
         protected abstract void adapterRunDirect();
 
-        protected abstract void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum);
+        protected abstract void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum);
 
-        protected abstract void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum);
+        protected abstract void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum);
 
         protected abstract void adapterClearDataSets();
 

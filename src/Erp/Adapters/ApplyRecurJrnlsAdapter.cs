@@ -162,13 +162,13 @@ namespace Erp.Adapters
             return retVal;
         }
         
-        public bool GetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        public bool GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             ApplyRecurJrnlsDataSet dataSet;
             bool retVal = true;
             try
             {
-                dataSet = procBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+                dataSet = procBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
                 // The agent's parameters replace the local data when the agent returned a
                 // parameter row, whether or not a local row exists yet.
                 if (dataSet.ApplyRecurJrnlParams.Count > 0)
@@ -215,14 +215,14 @@ namespace Erp.Adapters
             return retVal;
         }
 
-        public bool SubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        public bool SubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             bool retVal = true;
             try
             {
                 // This task name must match the one SaveProcessTask uses, so a scheduled run and a
                 // saved task point to the same process.
-                procBO.SubmitToAgent(procData, agentID, angetSchedNum, agentTaskNum, "Erp.UIProc.ApplyRecurJrnls");
+                procBO.SubmitToAgent(procData, agentID, agentSchedNum, agentTaskNum, "Erp.UIProc.ApplyRecurJrnls");
             }
             catch
             {

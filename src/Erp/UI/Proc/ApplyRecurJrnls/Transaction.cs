@@ -147,17 +147,17 @@ namespace Erp.UI.Proc.ApplyRecurJrnls
             }
         }
 
-        protected override void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             if (adapter.PreValidateParam())
             {
-                adapter.SubmitToAgent(agentID, angetSchedNum, agentTaskNum);
+                adapter.SubmitToAgent(agentID, agentSchedNum, agentTaskNum);
             }
         }
 
-        protected override void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
-            adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
         }
 
         public override void Dispose(bool disposing)
