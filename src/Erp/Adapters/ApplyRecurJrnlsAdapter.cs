@@ -97,7 +97,7 @@ namespace Erp.Adapters
         public bool GetNewParameters()			
         {
 
-            ApplyRecurJrnlsDataSet dataSet = new ApplyRecurJrnlsDataSet();
+            ApplyRecurJrnlsDataSet dataSet;
             bool retVal = true;
             try
             {
@@ -267,7 +267,7 @@ namespace Erp.Adapters
         {
             bool retVal = true;
             
-            ApplyRecurJrnlsDataSet tempDataSet = new ApplyRecurJrnlsDataSet();
+            ApplyRecurJrnlsDataSet tempDataSet;
 
             try
             {
@@ -288,7 +288,7 @@ namespace Erp.Adapters
         {
             bool retVal = true;
 
-            ApplyRecurJrnlsDataSet tempDataSet = new ApplyRecurJrnlsDataSet();
+            ApplyRecurJrnlsDataSet tempDataSet;
 
             try
             {

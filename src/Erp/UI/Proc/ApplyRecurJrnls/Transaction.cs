@@ -198,8 +198,7 @@ namespace Erp.UI.Proc.ApplyRecurJrnls
 
         protected override bool adapterGetDefaults()
         {
-            bool retVal = false;
-            retVal = adapter.GetApplicationDefaults();
+            bool retVal = adapter.GetApplicationDefaults();
             // There is nothing to refresh when the defaults gave no parameter row.
             if (this.ReportParmsView.dataView.Count > 0)
             {
@@ -223,8 +222,7 @@ namespace Erp.UI.Proc.ApplyRecurJrnls
         /// </summary>
         internal bool adapterGetApplicationDefaults()
         {
-            bool retVal = false;
-            retVal = adapter.GetApplicationDefaults();
+            bool retVal = adapter.GetApplicationDefaults();
             if (this.ReportParmsView.dataView.Count > 0)
             {
                 this.ReportParmsView.Notify(new EpiNotifyArgs(this, this.ReportParmsView.Row, this.ReportParmsView.Column));
@@ -234,9 +232,7 @@ namespace Erp.UI.Proc.ApplyRecurJrnls
 
         protected override bool adapterGetNewParameters()
         {
-            bool retVal = true;
-            retVal = adapter.GetNewParameters();
-            return retVal;
+            return adapter.GetNewParameters();
         }
 
         protected override void adapterGetParamTaskDef()
