@@ -54,7 +54,7 @@ namespace Erp.UI.Proc.ApplyRecurJrnls
 		}
 
 		public ApplyRecurJrnlsForm(Ice.Lib.Framework.EpiTransaction iTrans) :
-		    base((Ice.Lib.Framework.IEpiTransaction)(iTrans))
+		    base(iTrans)
 		{
 			InitializeComponent();
 			this.trans = ((Transaction)(iTrans));
@@ -84,8 +84,7 @@ namespace Erp.UI.Proc.ApplyRecurJrnls
 			// GetBooks. Any other launch keeps the defaults and only loads books.
 			if (LaunchFormOpts != null && LaunchFormOpts is ReportArgs)
 			{
-				ReportArgs theArgs;
-				theArgs = (ReportArgs)LaunchFormOpts;
+				ReportArgs theArgs = (ReportArgs)LaunchFormOpts;
 
 				this.trans.GetParamsFromAgent(theArgs.agentID, theArgs.angetSchedNum, theArgs.agentTaskNum);
 				this.trans.GetBooks();
