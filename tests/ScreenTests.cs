@@ -10,7 +10,7 @@ using Xunit;
 
 namespace ApplyRecurJrnls.Tests
 {
-    /// <summary>Jobs 1 to 5, 12 and 13: the screen opened as the example opens it, used as a user would.</summary>
+    /// <summary>The screen opened as the example opens it and used as a user would: open, edit, search, generate, delete, close.</summary>
     public class ScreenTests
     {
         [Fact]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ApplyRecurJrnls.Tests
 {
-    /// <summary>Jobs 6 to 11: process tasks, agent tasks and default settings, across launches.</summary>
+    /// <summary>Process tasks, agent tasks and default settings, across launches.</summary>
     public class TaskAndDefaultsTests
     {
         [Fact]
